@@ -32,10 +32,10 @@ namespace Ixritra.Server.Enterprise
             // filtering below.
             List<int> specifyValues = new List<int>();
             //Check if we need to only return specified enum values
-            if (parameter is string stringParamater && !string.IsNullOrEmpty(stringParamater))
+            if (parameter is string stringParameter && !string.IsNullOrEmpty(stringParameter))
             {
                 // Convert the comma separated string of integers into a list of integers
-                string[] newValues = stringParamater.Split(',');
+                string[] newValues = stringParameter.Split(',');
                 // If the conversion fails we assume it is because the string contains something that is not an integer and thus discard the string
                 if (newValues.All(x => int.TryParse(x, out int y)))
                 {
