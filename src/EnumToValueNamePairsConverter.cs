@@ -37,7 +37,7 @@ namespace Ixritra.Server.Enterprise
                 // Convert the comma separated string of integers into a list of integers
                 string[] newValues = stringParameter.Split(',');
                 // If the conversion fails we assume it is because the string contains something that is not an integer and thus discard the string
-                if (newValues.All(x => int.TryParse(x, out int y)))
+                if (newValues.All(x => int.TryParse(x, out _)))
                 {
                     // This is reached only when every entry parsed, so the filter is never partly
                     // applied. Surrounding spaces are accepted, so "1, 3" works like "1,3".
